@@ -26,12 +26,12 @@ class Program
 
         try
         {
-            // The /c switch closes the console once the script ends, and the quotes keep a path
-            // containing spaces as one argument.
+            // The /c switch closes the console once the script ends. cmd drops the outer quotes, so
+            // the inner ones keep a path containing spaces or parentheses as one argument.
             ProcessStartInfo start_info = new ProcessStartInfo
             {
                 FileName = "cmd.exe",
-                Arguments = "/c \"" + batch_file + "\"",
+                Arguments = "/c \"\"" + batch_file + "\"\"",
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
                 UseShellExecute = true,
                 WindowStyle = ProcessWindowStyle.Normal,
