@@ -32,7 +32,7 @@ class Program
             {
                 FileName = "cmd.exe",
                 Arguments = "/c \"\"" + batch_file + "\"\"",
-                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                WorkingDirectory = base_dir,
                 UseShellExecute = true,
                 WindowStyle = ProcessWindowStyle.Normal,
             };
